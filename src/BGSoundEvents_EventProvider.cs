@@ -1,0 +1,55 @@
+using System;
+namespace InlineMultimedia
+{
+	internal sealed partial class BGSoundEvents_EventProvider : BGSoundEvents_Event, IDisposable
+	{
+		private System.Runtime.InteropServices.ComTypes.IConnectionPointContainer m_ConnectionPointContainer;
+
+		private System.Collections.ArrayList m_aEventSinkHelpers;
+
+		private System.Runtime.InteropServices.ComTypes.IConnectionPoint m_ConnectionPoint;
+
+		private void Init()
+		{
+			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
+			Guid gUID = new Guid(new byte[]
+			{
+				226,
+				218,
+				34,
+				132,
+				41,
+				153,
+				207,
+				17,
+				184,
+				211,
+				0,
+				64,
+				51,
+				55,
+				61,
+				168
+			});
+			// Throws COMException if the container has no connection point for this interface id.
+			m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out connectionPoint);
+			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+			m_aEventSinkHelpers = new System.Collections.ArrayList();
+		}
+
+		public BGSoundEvents_EventProvider(object ConnectionPointContainer_Renamed)
+		{
+			// Throws InvalidCastException unless the object implements IConnectionPointContainer.
+			// No connection point is looked up until Init runs.
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)ConnectionPointContainer_Renamed;
+		}
+
+		public void Dispose()
+		{
+			// Runs Finalize through reflection, then suppresses finalization so the runtime does
+			// not run it a second time.
+			typeof(BGSoundEvents_EventProvider).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(this, null);
+			System.GC.SuppressFinalize(this);
+		}
+	}
+}
