@@ -26,6 +26,21 @@ namespace InlineMultimedia
 		bool DisplayUI();
 	}
 
+	[ComImport, TypeLibType((short)0x1000), Guid("8422DAE6-9929-11CF-B8D3-004033373DA8"), InterfaceType((short)2)]
+	public interface VideoCtlEvents
+	{
+	}
+
+	[ComEventInterface(typeof(VideoCtlEvents), typeof(VideoCtlEvents_EventProvider))]
+	public interface VideoCtlEvents_Event
+	{
+	}
+
+	[ComImport, Guid("8422DAE5-9929-11CF-B8D3-004033373DA8"), CoClass(typeof(HTMLInlineVideoCtlClass))]
+	public interface HTMLInlineVideoCtl : VideoCtl, VideoCtlEvents_Event
+	{
+	}
+
 	[ComImport, TypeLibType((short)0x1000), Guid("8422DAE1-9929-11CF-B8D3-004033373DA8"), InterfaceType((short)2)]
 	public interface BGSound
 	{
@@ -37,6 +52,21 @@ namespace InlineMultimedia
 
 		[DispId(6), MethodImpl(MethodImplOptions.InternalCall), PreserveSig]
 		bool DisplayUI();
+	}
+
+	[ComImport, TypeLibType((short)0x1000), Guid("8422DAE2-9929-11CF-B8D3-004033373DA8"), InterfaceType((short)2)]
+	public interface BGSoundEvents
+	{
+	}
+
+	[ComEventInterface(typeof(BGSoundEvents), typeof(BGSoundEvents_EventProvider))]
+	public interface BGSoundEvents_Event
+	{
+	}
+
+	[ComImport, Guid("8422DAE1-9929-11CF-B8D3-004033373DA8"), CoClass(typeof(HTMLInlineSoundCtlClass))]
+	public interface HTMLInlineSoundCtl : BGSound, BGSoundEvents_Event
+	{
 	}
 
 	/// <summary>
