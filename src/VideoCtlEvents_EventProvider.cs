@@ -51,5 +51,27 @@ namespace InlineMultimedia
 			typeof(VideoCtlEvents_EventProvider).GetMethod("Finalize", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
+
+		~VideoCtlEvents_EventProvider()
+		{
+			lock (this)
+			{
+				try
+				{
+					if (m_ConnectionPoint != null)
+					{
+						foreach (VideoCtlEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+						{
+							m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+						}
+						m_ConnectionPoint = null;
+					}
+				}
+				catch (System.Exception)
+				{
+					// This also runs on the finalizer thread, where an escaping exception ends the process.
+				}
+			}
+		}
 	}
 }
