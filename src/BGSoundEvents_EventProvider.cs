@@ -12,7 +12,7 @@ namespace InlineMultimedia
 		private void Init()
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
-			Guid gUID = new Guid(new byte[]
+			Guid interfaceId = new Guid(new byte[]
 			{
 				226,
 				218,
@@ -32,16 +32,16 @@ namespace InlineMultimedia
 				168
 			});
 			// Throws COMException if the container has no connection point for this interface id.
-			m_ConnectionPointContainer.FindConnectionPoint(ref gUID, out connectionPoint);
+			m_ConnectionPointContainer.FindConnectionPoint(ref interfaceId, out connectionPoint);
 			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
-		public BGSoundEvents_EventProvider(object ConnectionPointContainer_Renamed)
+		public BGSoundEvents_EventProvider(object connectionPointContainer)
 		{
 			// Throws InvalidCastException unless the object implements IConnectionPointContainer.
 			// No connection point is looked up until Init runs.
-			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)ConnectionPointContainer_Renamed;
+			m_ConnectionPointContainer = (System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)connectionPointContainer;
 		}
 
 		public void Dispose()
