@@ -11,7 +11,6 @@ namespace InlineMultimedia
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint connectionPoint = null;
 			Guid interfaceId = new Guid(new byte[]
 			{
 				226,
@@ -32,8 +31,7 @@ namespace InlineMultimedia
 				168
 			});
 			// Throws COMException if the container has no connection point for this interface id.
-			m_ConnectionPointContainer.FindConnectionPoint(ref interfaceId, out connectionPoint);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)connectionPoint;
+			m_ConnectionPointContainer.FindConnectionPoint(ref interfaceId, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 
