@@ -10,7 +10,7 @@ namespace InlineMultimedia
 	/// Dispatch-only interface: calls are bound by DispId, so each DispId must match the control's
 	/// own numbering or the wrong member is invoked.
 	/// </summary>
-	[ComImport, TypeLibType((short)0x1000), Guid("8422DAE5-9929-11CF-B8D3-004033373DA8"), InterfaceType((short)2)]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("8422DAE5-9929-11CF-B8D3-004033373DA8"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface VideoCtl
 	{
 		[DispId(7), MethodImpl(MethodImplOptions.InternalCall), PreserveSig]
@@ -26,7 +26,7 @@ namespace InlineMultimedia
 		bool DisplayUI();
 	}
 
-	[ComImport, TypeLibType((short)0x1000), Guid("8422DAE6-9929-11CF-B8D3-004033373DA8"), InterfaceType((short)2)]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("8422DAE6-9929-11CF-B8D3-004033373DA8"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface VideoCtlEvents
 	{
 	}
@@ -41,7 +41,7 @@ namespace InlineMultimedia
 	{
 	}
 
-	[ComImport, TypeLibType((short)0x1000), Guid("8422DAE1-9929-11CF-B8D3-004033373DA8"), InterfaceType((short)2)]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("8422DAE1-9929-11CF-B8D3-004033373DA8"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface BGSound
 	{
 		[MethodImpl(MethodImplOptions.InternalCall), DispId(4), PreserveSig]
@@ -54,7 +54,7 @@ namespace InlineMultimedia
 		bool DisplayUI();
 	}
 
-	[ComImport, TypeLibType((short)0x1000), Guid("8422DAE2-9929-11CF-B8D3-004033373DA8"), InterfaceType((short)2)]
+	[ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), Guid("8422DAE2-9929-11CF-B8D3-004033373DA8"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	public interface BGSoundEvents
 	{
 	}
@@ -112,10 +112,9 @@ namespace InlineMultimedia
 	}
 
 	/// <summary>
-	/// ComSourceInterfaces takes a null-separated list ending in a double null; 0x22 flags the
-	/// class as creatable and as a control.
+	/// ComSourceInterfaces takes a null-separated list ending in a double null.
 	/// </summary>
-	[Guid("8422DAE3-9929-11CF-B8D3-004033373DA8"), ClassInterface((short)0), ComSourceInterfaces("InlineMultimedia.BGSoundEvents\0\0"), TypeLibType((short)0x22)]
+	[Guid("8422DAE3-9929-11CF-B8D3-004033373DA8"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("InlineMultimedia.BGSoundEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
 	[ComImport]
 	public class HTMLInlineSoundCtlClass : BGSound, HTMLInlineSoundCtl, BGSoundEvents_Event
 	{
@@ -130,7 +129,7 @@ namespace InlineMultimedia
 		public virtual extern bool DisplayUI();
 	}
 
-	[Guid("8422DAE7-9929-11CF-B8D3-004033373DA8"), ClassInterface((short)0), ComSourceInterfaces("InlineMultimedia.VideoCtlEvents\0\0"), TypeLibType((short)0x22)]
+	[Guid("8422DAE7-9929-11CF-B8D3-004033373DA8"), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("InlineMultimedia.VideoCtlEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate | TypeLibTypeFlags.FControl)]
 	[ComImport]
 	public class HTMLInlineVideoCtlClass : VideoCtl, HTMLInlineVideoCtl, VideoCtlEvents_Event
 	{
